@@ -1,0 +1,8 @@
+namespace Unity.VideoHelper {
+	public interface IDeactivate {
+		/// <summary>
+		/// Counterpart of Activate.
+		/// </summary>
+		void Deactivate();
+	}
+}
