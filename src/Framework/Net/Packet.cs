@@ -27,4 +27,11 @@ namespace Framework.Net
 		PacketBody
 	}
 
+	/// <summary>
+	/// 网络包
+	/// </summary>
+	public class Packet
+	{
+	}
+
 }

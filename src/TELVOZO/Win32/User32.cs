@@ -24,6 +24,20 @@ namespace TELVOZO.Win32
 	}
 
 	[StructLayout( LayoutKind.Sequential )]
+	public struct POINT
+	{
+		public int x;
+		public int y;
+	}
+
+	/// <summary>
+	/// Window message codes.
+	/// </summary>
+	public enum WM : uint
+	{
+	}
+
+	[StructLayout( LayoutKind.Sequential )]
 	public struct CWPSTRUCT
 	{
 		/// <summary>

@@ -1,0 +1,9 @@
+namespace Framework.Net
+{
+    /// <summary>
+    /// 消息
+    /// </summary>
+    public interface IMessage
+    {
+    }
+}
