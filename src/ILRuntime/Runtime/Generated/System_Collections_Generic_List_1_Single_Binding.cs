@@ -40,6 +40,44 @@ namespace ILRuntime.Runtime.Generated
             app.RegisterCLRMethodRedirection(method, new CLRRedirectionDelegate(Ctor_0));
         }
 
+        private static unsafe StackObject* Add_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            AppDomain domain = __intp.AppDomain;
+            // Add is void: the item and the instance are consumed and nothing is pushed.
+            StackObject* ret = ILIntepreter.Minus(__esp, 2);
+
+            // The float item sits in the slot's value bits, so there is nothing to free.
+            StackObject* ptr = ILIntepreter.Minus(__esp, 1);
+            float item = *(float*)&ptr->Value;
+
+            ptr = ILIntepreter.Minus(__esp, 2);
+            List<float> instance = (List<float>)typeof(List<float>).CheckCLRTypes(StackObject.ToObject(ptr, domain, __mStack));
+            __intp.Free(ptr);
+
+            instance.Add(item);
+            return ret;
+        }
+
+        private static unsafe StackObject* get_Item_1(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            AppDomain domain = __intp.AppDomain;
+            StackObject* ptr;
+            StackObject* ret = ILIntepreter.Minus(__esp, 2);
+
+            ptr = ILIntepreter.Minus(__esp, 1);
+            int index = ptr->Value;
+
+            ptr = ILIntepreter.Minus(__esp, 2);
+            List<float> instance = (List<float>)typeof(List<float>).CheckCLRTypes(StackObject.ToObject(ptr, domain, __mStack));
+            __intp.Free(ptr);
+
+            float result = instance[index];
+            // The float goes back unboxed, in the value bits of the instance slot.
+            ret->ObjectType = ObjectTypes.Float;
+            *(float*)&ret->Value = result;
+            return ret + 1;
+        }
+
         private static unsafe StackObject* get_Count_2(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
             AppDomain domain = __intp.AppDomain;
