@@ -71,7 +71,8 @@ namespace Framework.Audio
         }
 
         /// <summary>
-        /// Plays clip as music; returns the audio's id. persist keeps it across scene loads.
+        /// Plays clip as music; returns the audio's id. persist asks to keep it across scene loads,
+        /// which nothing here does.
         /// </summary>
         public static int PlayMusic(string name, AudioClip clip, float volume, bool loop, bool persist)
         {
