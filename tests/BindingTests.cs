@@ -53,7 +53,9 @@ namespace Tests
         public void AudioManagerRunsThroughItsBinding()
         {
             List<string> rDestroyed = new List<string>();
-            mApp.SetFieldValue(typeof(AudioManager).GetField("OnDestroyCallback"), null, new Action<int, string>((rId, rName) => rDestroyed.Add(rId + " " + rName)));
+            Action<int, string> rCallback = (rId, rName) => rDestroyed.Add(rId + " " + rName);
+            mApp.SetFieldValue(typeof(AudioManager).GetField("OnDestroyCallback"), null, rCallback);
+            Assert.Same(rCallback, mApp.GetFieldValue(typeof(AudioManager).GetField("OnDestroyCallback"), null));
             Bound(typeof(AudioManager), "set_GlobalMusicVolume", null, 0.5f);
             Bound(typeof(AudioManager), "set_GlobalSoundsVolume", null, 0.25f);
             Bound(typeof(AudioManager), "set_GlobalUISoundsVolume", null, 0.75f);
