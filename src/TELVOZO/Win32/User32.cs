@@ -16,10 +16,9 @@ namespace TELVOZO.Win32
 		public IntPtr wParam;
 		public IntPtr lParam;
 		/// <summary>
-		/// The native field is a 32-bit DWORD, so a ushort here shifts the following point and its
-		/// offset.
+		/// The native field is a 32-bit DWORD.
 		/// </summary>
-		public ushort time;
+		public uint time;
 		public POINT pt;
 	}
 
