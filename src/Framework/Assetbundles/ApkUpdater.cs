@@ -19,7 +19,7 @@ namespace Framework.Assetbundles
 			var versionAsset = Resources.Load<TextAsset>("apk_version");
 			
 			// A null result counts as no update, so a failed download lets startup continue.
-			var serverVersion = await WebRequestAssist.DownloadFile(TSingleton<ABPlatform>.Instance.GetServerApkVersionUrl(), null);
+			var serverVersion = await WebRequestAssist.DownloadFile(ABPlatform.Instance.GetServerApkVersionUrl(), null);
 
 			// Any text difference triggers the prompt, including whitespace; there is no
 			// greater-than ordering of versions.
